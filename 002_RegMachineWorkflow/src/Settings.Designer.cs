@@ -14,13 +14,13 @@ namespace RegMachineWorkflow {
             get {
                 if (m_DefaultInstance == null) {
                     global::System.Threading.Monitor.Enter(m_SyncObject);
-                    if (m_DefaultInstance == null) {
-                        try {
+                    try {
+                        if (m_DefaultInstance == null) {
                             m_DefaultInstance = new Settings();
                         }
-                        finally {
-                            global::System.Threading.Monitor.Exit(m_SyncObject);
-                        }
+                    }
+                    finally {
+                        global::System.Threading.Monitor.Exit(m_SyncObject);
                     }
                 }
                 return m_DefaultInstance;
