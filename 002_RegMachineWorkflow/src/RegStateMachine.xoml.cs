@@ -55,7 +55,7 @@ namespace RegMachineWorkflow
 			// The host raises this event with an IProcessing as sender and RegEventArgs as
 			// arguments; both casts throw if it does not.
 			FENTETO.IProcessing prc = (FENTETO.IProcessing)sender;
-			FENTETO.RegEventArgs reg = (FENTETO.RegEventArgs)(object)e;
+			FENTETO.RegEventArgs reg = (FENTETO.RegEventArgs)e;
 
 			// On failed agent validation the running instance is changed so that entering
 			// WaitingRegInfoSubmit immediately transitions to ErrorOut.
@@ -64,7 +64,7 @@ namespace RegMachineWorkflow
 				System.Workflow.ComponentModel.WorkflowChanges changes = new System.Workflow.ComponentModel.WorkflowChanges(this);
 				// Changes must be made on the transient copy; edits to this instance's own
 				// activities are not applied.
-				StateActivity waitingRegInfoSubmit = (changes.TransientWorkflow).Activities["WaitingRegInfoSubmit"] as StateActivity;
+				StateActivity waitingRegInfoSubmit = changes.TransientWorkflow.Activities["WaitingRegInfoSubmit"] as StateActivity;
 				StateInitializationActivity initializeWaitingRegInfoSubmit = waitingRegInfoSubmit.Activities["initializeWaitingRegInfoSubmit"] as StateInitializationActivity;
 				SetStateActivity setState = new SetStateActivity();
 				setState.TargetStateName = "ErrorOut";

@@ -126,7 +126,7 @@ namespace ISMConnector_Activities {
     /// RegEventArgs. Fields are copied as they are, so null submitted fields stay null.
     /// </summary>
     protected override void OnInvoked(EventArgs e) {
-      RegEventArgs data = (RegEventArgs)(object)e;
+      RegEventArgs data = (RegEventArgs)e;
       this.Command = data.Command;
       this.AgentID = data.AgentID;
       this.SSN = data.SSN;

@@ -82,7 +82,7 @@ namespace ISMConnector_Activities {
       set { base.SetValue(OwnerInfoSubmitted.ContractNumberProperty, value); }
     }
     protected override void OnInvoked(EventArgs e) {
-      RegEventArgs data = (RegEventArgs)(object)e;
+      RegEventArgs data = (RegEventArgs)e;
       this.Command = data.Command;
       this.AgentID = data.AgentID;
       this.SSN = data.SSN;

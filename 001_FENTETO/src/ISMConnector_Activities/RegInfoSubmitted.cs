@@ -104,7 +104,7 @@ namespace ISMConnector_Activities {
     /// activities.
     /// </summary>
     protected override void OnInvoked(EventArgs e) {
-      RegEventArgs data = (RegEventArgs)(object)e;
+      RegEventArgs data = (RegEventArgs)e;
       this.Command = data.Command;
       this.AgentID = data.AgentID;
       this.SSN = data.SSN;
